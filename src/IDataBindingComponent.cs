@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public interface IDataBindingComponent
+{
+	void Bind();
+	void Unbind();
+}

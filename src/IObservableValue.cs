@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public interface IObservableValue 
+{
+	object Value { get; }
+	bool HasChanged { get; }
+}
