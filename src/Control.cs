@@ -198,7 +198,7 @@ public class Control : MonoBehaviour {
                     }
                     else if (level == 2) { level--; numbers[level].SetActive(false);} 
                     ani.SetBool("nhay", false);
-                    Data.miss ++;
+                    if (state_hoanthanh == 0) Data.miss ++;
                 }
                 check_bamxong = false;
                 check_space = false;

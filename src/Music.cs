@@ -12,6 +12,7 @@ public class Music : MonoBehaviour {
     public AudioClip music8;
     public AudioClip music9;
     public AudioClip music10;
+    public AudioClip music11;
     public AudioClip nhacnutcach;
     public AudioClip miss;
     public AudioClip batdau;
@@ -60,6 +61,7 @@ public class Music : MonoBehaviour {
         if (Data.bh == 8) music = music8;
         if (Data.bh == 9) music = music9;
         if (Data.bh == 10) music = music10;
+        if (Data.bh == 11) music = music11;
 
         GetComponent<AudioSource>().PlayOneShot(music);
         s = 0;
