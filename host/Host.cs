@@ -85,7 +85,6 @@ public static class Host
             for (int i = 1; i <= 11; i++) Add<dfSprite>("bh" + i, scroller);
             foreach (var name in new[] { "bt_nextbh", "Bt_backbh", "Bt_back" }) Add<dfControl>(name, root);
             var dokho = Add<dfPanel>("DOKHO", root);
-            dokho.RelativePosition = new Vector3(-11, -1000);
             Tween(dokho.gameObject, new Vector3(-11, -1000), new Vector3(-11, 0), 0.5f);
             foreach (var name in new[] { "easy", "normal", "hardest" }) Add<dfControl>(name, dokho.gameObject);
             Sound();
@@ -143,9 +142,7 @@ public static class Host
             grow.Length = 0.2f;
             rating.gameObject.AddComponent<Thunho>().check = i + 1;
         }
-        var gameOver = Add<dfPanel>("GameOVer");
-        gameOver.RelativePosition = new Vector3(0, -500);
-        Tween(gameOver.gameObject, gameOver.RelativePosition, new Vector3(0, 0), 0.5f);
+        Tween(Add<dfPanel>("GameOVer").gameObject, new Vector3(0, -500), new Vector3(0, 0), 0.5f);
 
         var gui = Make("Gui");
         gui.AddComponent<GuiControl>();
@@ -173,8 +170,10 @@ public static class Host
 
     static AudioClip Clip(string name, float length) => new AudioClip { name = name, length = length };
 
+    // The control starts where its tween starts.
     static dfTweenVector3 Tween(GameObject o, Vector3 from, Vector3 to, float length)
     {
+        o.GetComponent<dfControl>().RelativePosition = from;
         var tween = o.AddComponent<dfTweenVector3>();
         tween.StartValue = from;
         tween.EndValue = to;
