@@ -19,7 +19,8 @@ public static class Host
             Console.Write("> ");
             var line = Console.ReadLine();
             if (line == null) break;
-            Do(line);
+            try { Do(line); }
+            catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException) { Do("help"); }
         }
     }
 
@@ -39,8 +40,11 @@ public static class Host
                 Engine.Frame(Step);
                 break;
             case "key":
-                Engine.Key(Enum.Parse<KeyCode>(w[1]));
-                Engine.Frame(Step);
+                // A press is held for 0.1 s, as a finger does.
+                var key = Enum.Parse<KeyCode>(w[1]);
+                Engine.Key(key);
+                Do("wait 0.1");
+                Engine.Release(key);
                 break;
             case "wait":
                 for (var n = (int)Math.Round(Number(w[1]) / Step); n > 0; n--) Engine.Frame(Step);

@@ -202,6 +202,7 @@ public class Control : MonoBehaviour {
                 }
                 check_bamxong = false;
                 check_space = false;
+                check_nut = false;
                 state_hoanthanh = 0;
             }
           

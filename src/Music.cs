@@ -98,7 +98,7 @@ public class Music : MonoBehaviour {
             
 	    }
 
-		x1 += Time.deltaTime;
+		if (x1 < music.length) x1 += Time.deltaTime;
         xxx = (int)((x1 / music.length)*147);
         thanhchay.GetComponent<dfSprite>().Size = new Vector2(xxx, 16);
 		if (x1 < music.length) 
@@ -106,7 +106,7 @@ public class Music : MonoBehaviour {
           x += Time.deltaTime;
           if (x >= 60) {  x = 0;t++; }
           s = (int)x;
-			GameObject.Find("timetong").GetComponent<dfLabel>().Text = (int)(music.length / 60) + ":" + (int)(music.length % 60);
+			GameObject.Find("timetong").GetComponent<dfLabel>().Text = (int)(music.length / 60) + ":" + ((int)(music.length % 60)).ToString("00");
 			if (t<0) 
                     {
 						if (s < 10) {GameObject.Find("timechay").GetComponent<dfLabel>().Text = "00:0"  + s;}

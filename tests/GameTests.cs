@@ -149,7 +149,7 @@ public class GameTests
         PlayerPrefs.SetInt("score", 30);
         Play();
         Do("wait 5.5");
-        Assert.Equal(("1:5", "00:05"), (Text("timetong"), Text("timechay")));
+        Assert.Equal(("1:05", "00:05"), (Text("timetong"), Text("timechay")));
         Round(185);
         Assert.Equal("0", Text("Score"));
         WaitUntil(() => Data.check_over);
