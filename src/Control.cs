@@ -76,7 +76,7 @@ public class Control : MonoBehaviour {
             {
                 if (bi.GetComponent<dfSprite>().RelativePosition.x > 276)
                 {
-                    Music.music111.play_audio(Music.music111.batdau);
+                    Music.instance.play_audio(Music.instance.batdau);
                     numbers[0].SetActive(true);
                     state_game = 1;
                 }
@@ -114,20 +114,20 @@ public class Control : MonoBehaviour {
             if (check_space  && state_hoanthanh == 0 )
             {
                 check_space = false;
-                Music.music111.play_audio(Music.music111.nhacnutcach);
+                Music.instance.play_audio(Music.instance.nhacnutcach);
                 if (check_bamxong)
                 {
                    if (bi.GetComponent<dfSprite>().RelativePosition.x > 150)
                      if (bi.GetComponent<dfSprite>().RelativePosition.x < 230)
                      {
                          state_hoanthanh = 2;
-              if ((bi.GetComponent<dfSprite>().RelativePosition.x > 150 && bi.GetComponent<dfSprite>().RelativePosition.x < 160) || (bi.GetComponent<dfSprite>().RelativePosition.x > 220 && bi.GetComponent<dfSprite>().RelativePosition.x < 230)) { GameObject.Find("bad").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 4; Data.score += 10*level; Data.bad++;  Music.music111.play_audio(Music.music111.bad); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation); }
-                         if ((bi.GetComponent<dfSprite>().RelativePosition.x >= 160 && bi.GetComponent<dfSprite>().RelativePosition.x < 170) || (bi.GetComponent<dfSprite>().RelativePosition.x > 210 && bi.GetComponent<dfSprite>().RelativePosition.x <= 220)) { GameObject.Find("Create").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 3; Data.score += 20*level; Data.creat++; Music.music111.play_audio(Music.music111.good); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation);}
-                         if ((bi.GetComponent<dfSprite>().RelativePosition.x >= 170 && bi.GetComponent<dfSprite>().RelativePosition.x < 180) || (bi.GetComponent<dfSprite>().RelativePosition.x > 200 && bi.GetComponent<dfSprite>().RelativePosition.x <= 210)) { GameObject.Find("good").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 2; Data.score += 30*level; Data.good++;  Music.music111.play_audio(Music.music111.good); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation);}
+              if ((bi.GetComponent<dfSprite>().RelativePosition.x > 150 && bi.GetComponent<dfSprite>().RelativePosition.x < 160) || (bi.GetComponent<dfSprite>().RelativePosition.x > 220 && bi.GetComponent<dfSprite>().RelativePosition.x < 230)) { GameObject.Find("bad").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 4; Data.score += 10*level; Data.bad++;  Music.instance.play_audio(Music.instance.bad); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation); }
+                         if ((bi.GetComponent<dfSprite>().RelativePosition.x >= 160 && bi.GetComponent<dfSprite>().RelativePosition.x < 170) || (bi.GetComponent<dfSprite>().RelativePosition.x > 210 && bi.GetComponent<dfSprite>().RelativePosition.x <= 220)) { GameObject.Find("Create").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 3; Data.score += 20*level; Data.creat++; Music.instance.play_audio(Music.instance.good); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation);}
+                         if ((bi.GetComponent<dfSprite>().RelativePosition.x >= 170 && bi.GetComponent<dfSprite>().RelativePosition.x < 180) || (bi.GetComponent<dfSprite>().RelativePosition.x > 200 && bi.GetComponent<dfSprite>().RelativePosition.x <= 210)) { GameObject.Find("good").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 2; Data.score += 30*level; Data.good++;  Music.instance.play_audio(Music.instance.good); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation);}
                          if (bi.GetComponent<dfSprite>().RelativePosition.x >= 180)
                              if (bi.GetComponent<dfSprite>().RelativePosition.x <= 200)
                              {
-                                 GameObject.Find("perfect").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 1; Data.score += 50*level; Data.perfect++; Music.music111.play_audio(Music.music111.per); Music.music111.play_audio(Music.music111.per2);
+                                 GameObject.Find("perfect").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 1; Data.score += 50*level; Data.perfect++; Music.instance.play_audio(Music.instance.per); Music.instance.play_audio(Music.instance.per2);
                                  Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation);
                              }
                          ani.SetBool("nhay", true);
@@ -139,7 +139,7 @@ public class Control : MonoBehaviour {
                          state_hoanthanh = 1;
                          ani.SetBool("nhay", false);
                          Data.miss++;
-                         Music.music111.play_audio(Music.music111.miss);
+                         Music.instance.play_audio(Music.instance.miss);
                      }   
                   else
                   {
@@ -148,7 +148,7 @@ public class Control : MonoBehaviour {
                       state_hoanthanh = 1;
                       ani.SetBool("nhay", false);
                       Data.miss++;
-                      Music.music111.play_audio(Music.music111.miss);
+                      Music.instance.play_audio(Music.instance.miss);
                   }   
                     khung_nut.SetActive(false);
                 }
@@ -160,7 +160,7 @@ public class Control : MonoBehaviour {
                     ani.SetBool("nhay", false);
                    
                     Data.miss++;
-                    Music.music111.play_audio(Music.music111.miss);
+                    Music.instance.play_audio(Music.instance.miss);
                     khung_nut.SetActive(false);
                 }
                 
@@ -188,7 +188,7 @@ public class Control : MonoBehaviour {
                     {
                         GameObject.Find("miss").GetComponent<dfTweenVector2>().Play();
                         Data.check_play_hieuung = 5;
-                         Music.music111.play_audio(Music.music111.miss);
+                         Music.instance.play_audio(Music.instance.miss);
                     }
                     if (level > 2)
                     {

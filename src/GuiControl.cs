@@ -18,9 +18,9 @@ public class GuiControl : MonoBehaviour
    public void OnClick(dfControl control, dfMouseEventArgs mouseEvent)
     {
        if (control.name == "Bt_space" && Control.state_game == 1) Control.check_space = true;
-       if (control.name == "Bt_home") { GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Music.music111.play_audio(Music.music111.click); Application.LoadLevel("Select"); }
-       if (control.name == "Bt_menu") { GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("Select"); Music.music111.play_audio(Music.music111.click); }
-       if (control.name == "Bt_choilai") { Music.music111.play_audio(Music.music111.click); Application.LoadLevel("GamePlay"); }
+       if (control.name == "Bt_home") { GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Music.instance.play_audio(Music.instance.click); Application.LoadLevel("Select"); }
+       if (control.name == "Bt_menu") { GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("Select"); Music.instance.play_audio(Music.instance.click); }
+       if (control.name == "Bt_choilai") { Music.instance.play_audio(Music.instance.click); Application.LoadLevel("GamePlay"); }
     }
    
 }

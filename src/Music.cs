@@ -31,7 +31,7 @@ public class Music : MonoBehaviour {
     private int t;
     private bool  check;
     private int  xxx;
-    public static Music music111;
+    public static Music instance;
     public  GameObject   thanhchay;
 
     private float time_ad;
@@ -39,9 +39,9 @@ public class Music : MonoBehaviour {
     private float  time_thua; private bool check_thua;
     public GameObject nut;
     public GameObject nut1;
-    public void play_audio(AudioClip audi1o)
+    public void play_audio(AudioClip clip)
     {
-        GetComponent<AudioSource>().PlayOneShot(audi1o);
+        GetComponent<AudioSource>().PlayOneShot(clip);
     }
 	// Use this for initialization
 	void Start () {
@@ -50,7 +50,7 @@ public class Music : MonoBehaviour {
 	    time_ad = 0;
 	    check_ad = false;
 	    time_thua = 0; check_thua = false;
-        music111 = this;
+        instance = this;
         if (Data.bh == 1) music = music1;
         if (Data.bh == 2) music = music2;
         if (Data.bh == 3) music = music3;
@@ -116,6 +116,6 @@ public class Music : MonoBehaviour {
 						if (s < 10) {GameObject.Find("timechay").GetComponent<dfLabel>().Text = "0" + t + ":0"  + s;}
 						else GameObject.Find("timechay").GetComponent<dfLabel>().Text = "0" + t + ":"  + s;
 					}
-		}  else if (check){ check = false; Data.check_over = true; GameObject.Find("GameOVer").GetComponent<dfTweenVector3>().Play(); GameObject.Find("Nv").GetComponent<Animator>().SetBool("nhay", false); music111.play_audio(music111.ketthuc); GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); check_ad = true; check_thua = true; }
+		}  else if (check){ check = false; Data.check_over = true; GameObject.Find("GameOVer").GetComponent<dfTweenVector3>().Play(); GameObject.Find("Nv").GetComponent<Animator>().SetBool("nhay", false); instance.play_audio(instance.ketthuc); GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); check_ad = true; check_thua = true; }
 	}
 }

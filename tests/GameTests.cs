@@ -179,11 +179,11 @@ public class GameTests
         Do("key Escape");
         Assert.Equal("Select", Application.loadedLevelName);
         Play();
-        var song = Music.music111;
+        var song = Music.instance;
         song.nut.GetComponent<dfControl>().Click();
         Engine.Frame(0.02f);
-        Assert.NotSame(song, Music.music111);
-        Music.music111.nut1.GetComponent<dfControl>().Click();
+        Assert.NotSame(song, Music.instance);
+        Music.instance.nut1.GetComponent<dfControl>().Click();
         Engine.Frame(0.02f);
         Assert.Equal("Select", Application.loadedLevelName);
     }
