@@ -25,12 +25,11 @@ public class Music : MonoBehaviour {
 
     public static AudioClip music;
  
-    private float   x;
-    private float x1;
+    private float   seconds;
+    private float elapsed;
     private int   s;
     private int t;
     private bool  check;
-    private int  xxx;
     public static Music instance;
     public  GameObject   thanhchay;
 
@@ -65,11 +64,10 @@ public class Music : MonoBehaviour {
 
         GetComponent<AudioSource>().PlayOneShot(music);
         s = 0;
-        x = 0;
-        x1 = 0;
+        seconds = 0;
+        elapsed = 0;
         t = 0;
 		check = true;
-        xxx = 0;
     }
 	
 	// Update is called once per frame
@@ -98,14 +96,13 @@ public class Music : MonoBehaviour {
             
 	    }
 
-		if (x1 < music.length) x1 += Time.deltaTime;
-        xxx = (int)((x1 / music.length)*147);
-        thanhchay.GetComponent<dfSprite>().Size = new Vector2(xxx, 16);
-		if (x1 < music.length) 
+		if (elapsed < music.length) elapsed += Time.deltaTime;
+        thanhchay.GetComponent<dfSprite>().Size = new Vector2((int)((elapsed / music.length)*147), 16);
+		if (elapsed < music.length) 
         {
-          x += Time.deltaTime;
-          if (x >= 60) {  x = 0;t++; }
-          s = (int)x;
+          seconds += Time.deltaTime;
+          if (seconds >= 60) {  seconds = 0;t++; }
+          s = (int)seconds;
 			GameObject.Find("timetong").GetComponent<dfLabel>().Text = (int)(music.length / 60) + ":" + ((int)(music.length % 60)).ToString("00");
 			if (t<0) 
                     {
