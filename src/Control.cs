@@ -37,7 +37,7 @@ public class Control : MonoBehaviour {
         Data.check_over = false;
         Data.perfect = 0;
         Data.good = 0;
-        Data.creat = 0;
+        Data.great = 0;
         Data.bad = 0;
         Data.miss = 0;
         ani = GameObject.Find("Nv").GetComponent<Animator>();
@@ -122,7 +122,7 @@ public class Control : MonoBehaviour {
                      {
                          state_hoanthanh = 2;
               if ((bi.GetComponent<dfSprite>().RelativePosition.x > 150 && bi.GetComponent<dfSprite>().RelativePosition.x < 160) || (bi.GetComponent<dfSprite>().RelativePosition.x > 220 && bi.GetComponent<dfSprite>().RelativePosition.x < 230)) { GameObject.Find("bad").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 4; Data.score += 10*level; Data.bad++;  Music.instance.play_audio(Music.instance.bad); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation); }
-                         if ((bi.GetComponent<dfSprite>().RelativePosition.x >= 160 && bi.GetComponent<dfSprite>().RelativePosition.x < 170) || (bi.GetComponent<dfSprite>().RelativePosition.x > 210 && bi.GetComponent<dfSprite>().RelativePosition.x <= 220)) { GameObject.Find("Create").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 3; Data.score += 20*level; Data.creat++; Music.instance.play_audio(Music.instance.good); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation);}
+                         if ((bi.GetComponent<dfSprite>().RelativePosition.x >= 160 && bi.GetComponent<dfSprite>().RelativePosition.x < 170) || (bi.GetComponent<dfSprite>().RelativePosition.x > 210 && bi.GetComponent<dfSprite>().RelativePosition.x <= 220)) { GameObject.Find("Create").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 3; Data.score += 20*level; Data.great++; Music.instance.play_audio(Music.instance.good); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation);}
                          if ((bi.GetComponent<dfSprite>().RelativePosition.x >= 170 && bi.GetComponent<dfSprite>().RelativePosition.x < 180) || (bi.GetComponent<dfSprite>().RelativePosition.x > 200 && bi.GetComponent<dfSprite>().RelativePosition.x <= 210)) { GameObject.Find("good").GetComponent<dfTweenVector2>().Play(); Data.check_play_hieuung = 2; Data.score += 30*level; Data.good++;  Music.instance.play_audio(Music.instance.good); Instantiate(hieuung, hieuung.transform.position, hieuung.transform.rotation);}
                          if (bi.GetComponent<dfSprite>().RelativePosition.x >= 180)
                              if (bi.GetComponent<dfSprite>().RelativePosition.x <= 200)

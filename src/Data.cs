@@ -10,7 +10,7 @@ public class Data : MonoBehaviour
     public static bool check_over;
     public static int perfect;
     public static int good;
-    public static int creat;
+    public static int great;
     public static int bad;            
     public static int miss;
 

@@ -44,7 +44,7 @@ public class GuiGameplay : MonoBehaviour
         {
             GameObject.Find("lb_p").GetComponent<dfLabel>().Text = Data.perfect + "";
             GameObject.Find("lb_g").GetComponent<dfLabel>().Text = Data.good + "";
-            GameObject.Find("lb_gr").GetComponent<dfLabel>().Text = Data.creat + "";
+            GameObject.Find("lb_gr").GetComponent<dfLabel>().Text = Data.great + "";
             GameObject.Find("lb_bad").GetComponent<dfLabel>().Text = Data.bad + "";
             GameObject.Find("lb_miss").GetComponent<dfLabel>().Text = Data.miss + "";
             GameObject.Find("lb_score").GetComponent<dfLabel>().Text = Data.score + "";

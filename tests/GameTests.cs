@@ -114,7 +114,7 @@ public class GameTests
         Assert.Equal((1, 50), (Data.perfect, Data.score));
         Round(162);
         Assert.Equal("2", Text("Text_level"));
-        Assert.Equal((1, 50 + 2 * 20), (Data.creat, Data.score));
+        Assert.Equal((1, 50 + 2 * 20), (Data.great, Data.score));
         Round(172);
         Assert.Equal((1, 90 + 3 * 30), (Data.good, Data.score));
         Round(152);
