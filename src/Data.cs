@@ -17,7 +17,7 @@ public class Data : MonoBehaviour
     public static int bh = 1;
     public static float dokho = 4;
     public static int state_select = 1;
-    public static int state_select1 = 1;
+    public static int scroller_index = 1;
 	// Use this for initialization
 	void Start () {
 	}

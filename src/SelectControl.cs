@@ -4,7 +4,7 @@ public class SelectControl : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	      GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex = Data.state_select1;
+	      GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex = Data.scroller_index;
 	}
 	
 	// Update is called once per frame
@@ -30,10 +30,10 @@ public class SelectControl : MonoBehaviour {
         if (control.name == "bh9" && GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex == 8) { Data.bh = 9;  GameObject.Find("DOKHO").GetComponent<dfTweenVector3>().Play(); Data.state_select = 1; }
         if (control.name == "bh10" && GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex == 9) {Data.bh = 10; GameObject.Find("DOKHO").GetComponent<dfTweenVector3>().Play(); Data.state_select = 1; }
 	    if (control.name == "bh11" && GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex == 10) {Data.bh = 11; GameObject.Find("DOKHO").GetComponent<dfTweenVector3>().Play(); Data.state_select = 1; }
-        if (control.name == "Bt_back") {Data.state_select1 = GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex;  if (Data.state_select == 0) { GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("Menu"); } else { GameObject.Find("DOKHO").GetComponent<dfPanel>().RelativePosition = new Vector3( -11, -1000, 0); Data.state_select = 0; } }
-        if (control.name == "easy") { Data.state_select = 0; Data.dokho = 1;  GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("GamePlay"); Data.state_select1 = GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex; }
-        if (control.name == "normal") { Data.state_select = 0; Data.dokho = 2;  GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("GamePlay"); Data.state_select1 = GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex; }  
-        if (control.name == "hardest") { Data.state_select = 0; Data.dokho = 3;  GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("GamePlay"); Data.state_select1 = GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex; }
+        if (control.name == "Bt_back") {Data.scroller_index = GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex;  if (Data.state_select == 0) { GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("Menu"); } else { GameObject.Find("DOKHO").GetComponent<dfPanel>().RelativePosition = new Vector3( -11, -1000, 0); Data.state_select = 0; } }
+        if (control.name == "easy") { Data.state_select = 0; Data.dokho = 1;  GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("GamePlay"); Data.scroller_index = GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex; }
+        if (control.name == "normal") { Data.state_select = 0; Data.dokho = 2;  GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("GamePlay"); Data.scroller_index = GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex; }  
+        if (control.name == "hardest") { Data.state_select = 0; Data.dokho = 3;  GameObject.Find("Admob").GetComponent<AdmobControl>().hideBaner(); Application.LoadLevel("GamePlay"); Data.scroller_index = GameObject.Find("Scroller").GetComponent<dfCoverflow>().selectedIndex; }
        
     }
 }

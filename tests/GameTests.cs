@@ -75,7 +75,7 @@ public class GameTests
     public void SelectMovesTheCoverAndPicksSongAndLevel()
     {
         Data.bh = 1;
-        Data.state_select1 = 0;
+        Data.scroller_index = 0;
         Load("Select");
         var cover = GameObject.Find("Scroller").GetComponent<dfCoverflow>();
         Do("click Bt_backbh", "click bh2");
@@ -86,7 +86,7 @@ public class GameTests
         for (int i = 0; i < 13; i++) Do("click bt_nextbh");
         Assert.Equal(12, cover.selectedIndex);
         Do("click Bt_backbh", "click Bt_backbh", "click bh11", "click hardest");
-        Assert.Equal((11, 3f, 10, "GamePlay"), (Data.bh, Data.dokho, Data.state_select1, Application.loadedLevelName));
+        Assert.Equal((11, 3f, 10, "GamePlay"), (Data.bh, Data.dokho, Data.scroller_index, Application.loadedLevelName));
         Assert.Equal(("music11", 3f), (Text("Tenbaihat"), GameObject.Find("bi").GetComponent<dfTweenVector3>().Length));
     }
 
@@ -97,7 +97,7 @@ public class GameTests
         Do("key Escape");
         Assert.True(Engine.quit);
         Engine.quit = false;
-        Data.state_select1 = 1;
+        Data.scroller_index = 1;
         Load("Select");
         Do("click bh2", "wait 0.6", "key Escape");
         Assert.Equal(new Vector3(-11, -1000), GameObject.Find("DOKHO").GetComponent<dfPanel>().RelativePosition);
