@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class MenuControl : MonoBehaviour {
-    private bool check_2;
+    private bool check_screen;
 	// Use this for initialization
 	void Start () {
 	
@@ -9,12 +9,12 @@ public class MenuControl : MonoBehaviour {
 
     void Awake()
     {
-        if (!check_2)
+        if (!check_screen)
         {
           
             Screen.SetResolution(800, 480, true);
             Screen.sleepTimeout = -1;
-            check_2 = true;
+            check_screen = true;
         }
     }
 
