@@ -13,7 +13,7 @@ public class MenuControl : MonoBehaviour {
         {
           
             Screen.SetResolution(800, 480, true);
-            Screen.sleepTimeout = -1;
+            Screen.sleepTimeout = SleepTimeout.NeverSleep;
             check_screen = true;
         }
     }
